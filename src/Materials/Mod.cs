@@ -8,13 +8,13 @@ using Shared;
 
 namespace Materials
 {
-    [BepInPlugin(modGUID, modName, modVerison)]
+    [BepInPlugin(modGUID, modName, modVersion)]
     [BepInDependency("com.bepinex.plugins.jotunnlib")]
     public class Mod : BaseUnityPlugin
     {
         private const string modGUID = "DraroNex.CampingKitMaterial";
         private const string modName = "CampingKit_GypsyVikingAdd-In";
-        private const string modVerison = "1.0.0";
+        private const string modVersion = "1.0.0";
         private void Awake()
         {
             PrefabManager.Instance.PrefabRegister += RegisterPrefabs;

@@ -12,13 +12,13 @@ namespace Mod
     /// <summary>
     /// modGUID is also the Harmony instance id below.
     /// </summary>
-    [BepInPlugin(modGUID, modName, modVerison)]
+    [BepInPlugin(modGUID, modName, modVersion)]
     [BepInDependency("com.bepinex.plugins.jotunnlib")]
     public class Mod : BaseUnityPlugin
     {
         private const string modGUID = "DraroNex.GypsyVikings";
         private const string modName = "GypsyVikings";
-        private const string modVerison = "1.1.0";
+        private const string modVersion = "1.1.0";
         private readonly Harmony harmony = new Harmony(modGUID);
 
         private void Awake()
